@@ -453,8 +453,8 @@ namespace iMESChart
                 try
                 {
                     // Enum.Parse throws on an unknown type name; the catch below turns that into
-                    // the "null" result. Only scatter returns data. Every other type returns the
-                    // literal string "null".
+                    // the "null" result. Only scatter and effectScatter return data. Every other
+                    // type returns the literal string "null".
                     switch ((ChartType)Enum.Parse(typeof(ChartType), type))
                     {
                         case ChartType.line:
@@ -464,6 +464,7 @@ namespace iMESChart
                         case ChartType.pie:
                             break;
                         case ChartType.scatter:
+                        case ChartType.effectScatter:
                             System.Text.StringBuilder sb = new System.Text.StringBuilder();
                             // This builds a flat list "x1,y1,x2,y2" from the first two columns of
                             // each row. It stops early when the data set runs out, so the final
@@ -552,6 +553,49 @@ namespace iMESChart
                 }
             }
             catch (Exception) { }
+        }
+
+        private void Init_localization()
+        {
+            btnSave.Text = Culture == TW ? "另存圖片" : "Save Image";
+        }
+
+        private void Init_ReSize()
+        {
+            CtrlSize = new System.Drawing.Size(Width, Height);
+        }
+
+        /// <summary>
+        /// Writes the text, creating its folder, and remembers the file for Close().
+        /// </summary>
+        private void CreateFile(string text, string path)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, text, System.Text.Encoding.UTF8);
+            Files.Add(path);
+        }
+
+        /// <summary>
+        /// Writes the page fileName.html beside the debug copies, with ECharts beside it, and has
+        /// the browser load it.
+        /// </summary>
+        private void CreateHtml(string options, string fileName)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "Zentelix", "iMESChart");
+            Assembly assembly = Assembly.GetExecutingAssembly();
+            string echarts = Path.Combine(folder, "echarts.min.js");
+            if (!File.Exists(echarts))
+            {
+                Directory.CreateDirectory(folder);
+                using (Stream source = assembly.GetManifestResourceStream("echarts.min.js"))
+                using (FileStream target = File.Create(echarts)) source.CopyTo(target);
+            }
+            string page;
+            using (StreamReader reader = new StreamReader(assembly.GetManifestResourceStream("Page.html"))) page = reader.ReadToEnd();
+            string path = Path.Combine(folder, fileName + ".html");
+            CreateFile(page.Replace("{{Js}}", Js).Replace("{{JsOnClickBefore}}", JsOnClickBefore)
+                .Replace("{{JsOnClickAfter}}", JsOnClickAfter).Replace("{{options}}", options), path);
+            webBrowser.LoadUrl(new Uri(path).AbsoluteUri);
         }
         #endregion
 

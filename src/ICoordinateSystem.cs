@@ -1,0 +1,9 @@
+namespace iMESChart
+{
+    /// <summary>
+    /// Marks a series drawn on a coordinate system.
+    /// </summary>
+    public interface ICoordinateSystem
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace iMESChart.Option
+{
+    /// <summary>
+    /// Axis pointer kind; notuse leaves it out.
+    /// </summary>
+    public enum AxisPointerType
+    {
+        notuse = 0,
+        line,
+        shadow,
+        cross,
+        none,
+    }
+}
