@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.Design;
+using System.Drawing.Design;
 
 namespace iMESChart.Option
 {
@@ -28,12 +29,12 @@ namespace iMESChart.Option
         /// Content visibility.
         /// </summary>
         [Description("设置 dataZoom-inside 组件控制的 x轴（即xAxis，是直角坐标系中的概念，参见 grid）。不指定时，当 dataZoom - inside.orient 为 'horizontal'时，默认控制和 dataZoom 平行的第一个 xAxis。但是不建议使用默认值，建议显式指定。如果是 number 表示控制一个轴，如果是 Array 表示控制多个轴。")]
-        [Editor(typeof(CollectionEditor), typeof(CollectionEditor))]
+        [Editor(typeof(CollectionEditor), typeof(UITypeEditor))]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         [SerializationAttribute(true, SerializationType.isList, "xAxisIndex")]
         public List<uint> xAxisIndex { get; set; } = new List<uint>();
         [Description("设置 dataZoom-inside 组件控制的 y轴（即yAxis，是直角坐标系中的概念，参见 grid）。不指定时，当 dataZoom - inside.orient 为 'vertical'时，默认控制和 dataZoom 平行的第一个 yAxis。但是不建议使用默认值，建议显式指定。如果是 number 表示控制一个轴，如果是 Array 表示控制多个轴。")]
-        [Editor(typeof(CollectionEditor), typeof(CollectionEditor))]
+        [Editor(typeof(CollectionEditor), typeof(UITypeEditor))]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         [SerializationAttribute(true, SerializationType.isList, "yAxisIndex")]
         public List<uint> yAxisIndex { get; set; } = new List<uint>();

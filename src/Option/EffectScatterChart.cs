@@ -113,7 +113,7 @@ namespace iMESChart.Option
         /// </summary>
         [Description("系列中的数据内容数组。数组项通常为具体的数据项")]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        [Editor(typeof(EffectScatterDataCollectionEditor), typeof(CollectionEditor))]
+        [Editor(typeof(EffectScatterDataCollectionEditor), typeof(UITypeEditor))]
         public EffectScatterDataCollection Data { get; private set; } = new EffectScatterDataCollection();
         [Description("图表标线。")]
         [SerializationAttribute(true, SerializationType.isStructuredObject, "markLine")]

@@ -8,12 +8,8 @@ namespace iMESChart.Option
     /// </summary>
     public class EffectScatterData : ISerialization, ChartData
     {
-        /// <summary>
-        /// DefaultValue holds an enum value while the property is a string, so the designer never
-        /// sees Name as equal to its default.
-        /// </summary>
         [Description("数据项名称。")]
-        [DefaultValue(Symbol.notuse)]
+        [DefaultValue("")]
         [SerializationAttribute(true, SerializationType.isString, "name")]
         public string Name { get; set; } = "";
         [Description("数据项值。")]

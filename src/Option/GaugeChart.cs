@@ -120,7 +120,7 @@ namespace iMESChart.Option
 
         [Description("系列中的数据内容数组。数组项可以为单个数值")]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        [Editor(typeof(GaugeDataCollectionEditor), typeof(CollectionEditor))]
+        [Editor(typeof(GaugeDataCollectionEditor), typeof(UITypeEditor))]
         [SerializationAttribute(true, SerializationType.isList, "data")]
         public GaugeDataCollection Data { get; private set; } = new GaugeDataCollection();
         [Description("图表标线。")]
