@@ -11,14 +11,14 @@ namespace iMESChart.Option
     /// </summary>
     public class DataZoom : ISerialization
     {
-        private bool? aj = null;
+        private bool? _Disabled = null;
         [Description("是否停止组件的功能。")]
         [DefaultValue(null)]
         [SerializationAttribute(true, SerializationType.isBool_Nul, "disabled")]
         public bool? Disabled
         {
-            get => aj;
-            set => aj = value;
+            get => _Disabled;
+            set => _Disabled = value;
         }
         [Description("")]
         [DefaultValue(DataZoomType.notuse)]

@@ -33,14 +33,14 @@ namespace iMESChart.Option
         /// <summary>
         /// Nothing assigns this field directly; it is reached through LegendHoverLink.
         /// </summary>
-        private bool? ag = null;
+        private bool? _LegendHoverLink = null;
         [Description("是否启用图例 hover 时的联动高亮")]
         [DefaultValue(null)]
         [SerializationAttribute(true, SerializationType.isBool_Nul, "legendHoverLink")]
         public bool? LegendHoverLink
         {
-            get => ag;
-            set => ag = value;
+            get => _LegendHoverLink;
+            set => _LegendHoverLink = value;
         }
 
         [Description("该系列使用的坐标系")]
@@ -68,28 +68,28 @@ namespace iMESChart.Option
         [SerializationAttribute(true, SerializationType.isNumber, "calendarIndex")]
         public int CalendarIndex { get; set; } = int.MinValue;
 
-        private bool? ai = null;
+        private bool? _Silent = null;
         [Description("图形是否不响应和触发鼠标事件，默认为 false，即响应和触发鼠标事件。")]
         [DefaultValue(null)]
         [SerializationAttribute(true, SerializationType.isBool_Nul, "silent")]
         public bool? Silent
         {
-            get => ai;
-            set => ai = value;
+            get => _Silent;
+            set => _Silent = value;
         }
 
         [Description("标记的图形")]
         [DefaultValue(Symbol.notuse)]
         [SerializationAttribute(true, SerializationType.isEnum, "symbol")]
         public Symbol Symbol { get; set; } = Symbol.notuse;
-        private Nullable<SizeF> ah = null;
+        private Nullable<SizeF> _SymbolSize = null;
         [Description("标记的大小，可以设置成诸如 10 这样单一的数字，也可以用数组分开表示宽和高，例如 [20, 10] 表示标记宽为20，高为10")]
         [DefaultValue(null)]
         [SerializationAttribute(true, SerializationType.isSizeF, "symbolSize")]
         public Nullable<SizeF> SymbolSize
         {
-            get => ah;
-            set => ah = value;
+            get => _SymbolSize;
+            set => _SymbolSize = value;
         }
         [Description("标记的旋转角度（而非弧度）。正值表示逆时针旋转。注意在 markLine 中当 symbol 为 'arrow' 时会忽略 symbolRotate 强制设置为切线的角度")]
         [DefaultValue((double)int.MinValue)]

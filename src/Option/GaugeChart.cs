@@ -42,13 +42,13 @@ namespace iMESChart.Option
         /// <summary>
         /// Nothing assigns this field, so LegendHoverLink stays null.
         /// </summary>
-        private readonly bool? ac = null;
+        private readonly bool? _LegendHoverLink = null;
         [Description("是否启用图例 hover 时的联动高亮")]
         [DefaultValue(null)]
         [SerializationAttribute(true, SerializationType.isBool_Nul, "legendHoverLink")]
         public bool? LegendHoverLink
         {
-            get => ac;
+            get => _LegendHoverLink;
         }
 
         [Description("仪表盘起始角度。圆心 正右手侧为0度，正上方为90度，正左手侧为180度。")]
@@ -63,14 +63,14 @@ namespace iMESChart.Option
         [DefaultValue(int.MinValue)]
         [SerializationAttribute(true, SerializationType.isNumber, "zlevel")]
         public int Zlevel { get; set; } = int.MinValue;
-        private bool? ad = null;
+        private bool? _ClockWise = null;
         [Description("仪表盘刻度是否是顺时针增长")]
         [DefaultValue(null)]
         [SerializationAttribute(true, SerializationType.isBool_Nul, "clockwise")]
         public bool? ClockWise
         {
-            get => ad;
-            set => ad = value;
+            get => _ClockWise;
+            set => _ClockWise = value;
         }
         [Description("仪表盘半径，可以是相对于容器高宽中较小的一项的一半的百分比，也可以是绝对的数值。")]
         [DefaultValue(0D)]
@@ -91,14 +91,14 @@ namespace iMESChart.Option
         [Description("图形样式")]
         [SerializationAttribute(true, SerializationType.isStructuredObject, "itemStyle")]
         public ItemStyle ItemStyle { get; set; } = new ItemStyle();
-        private bool? ae = null;
+        private bool? _Silent = null;
         [Description("图形是否不响应和触发鼠标事件，默认为 false，即响应和触发鼠标事件。")]
         [DefaultValue(null)]
         [SerializationAttribute(true, SerializationType.isBool_Nul, "silent")]
         public bool? Silent
         {
-            get => ae;
-            set => ae = value;
+            get => _Silent;
+            set => _Silent = value;
         }
         [Description("仪表盘详情，用于显示数据。")]
         [SerializationAttribute(true, SerializationType.isStructuredObject_UseShow, "detail")]
