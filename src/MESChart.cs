@@ -612,7 +612,7 @@ namespace iMESChart
             setting["DataSourceDataCount"] = DataSourceSendDataLength;
             string options_settings = "";
             bool isAutoAxis = false;
-            bool is2dAxis = Charts.ToList().Where(c => c is ICoordinateSystem && !(c is Option.ScatterChart)).Count() > 0 ? true : false;
+            bool is2dAxis = Charts.ToList().Where(c => c is ICoordinateSystem && !(c is Option.ScatterChart)).Count() > 0;
             // Axes are only generated when the chart set holds at least one coordinate-system
             // chart other than scatter and the designer has defined no X or Y axis of its own. A
             // single user-defined axis on either side turns the automatic path off entirely.
@@ -660,26 +660,26 @@ namespace iMESChart
                 if (chart is ICoordinateSystem && chart is ICartesian2d && !(chart is Option.ScatterChart))
                 {
                     //記錄2dChart的X軸
-                    if (chart is Option.LineChart)
+                    if (chart is Option.LineChart line)
                     {
-                        if ((chart as Option.LineChart).DataSource != null
-                            && !string.IsNullOrEmpty((chart as Option.LineChart).Field_Item)
-                            && (chart as Option.LineChart).DataSource.Columns.Contains((chart as Option.LineChart).Field_Item))
+                        if (line.DataSource != null
+                            && !string.IsNullOrEmpty(line.Field_Item)
+                            && line.DataSource.Columns.Contains(line.Field_Item))
                         {
                             // A HashSet keeps the first occurrence of each category and ignores
                             // duplicates. Line and bar charts therefore share one merged category
                             // axis. For example, items "A,B" from one chart and "B,C" from another
                             // yield the three categories A, B, C.
-                            foreach (DataRow dr in (chart as Option.LineChart).DataSource.Rows) X.Add(dr[(chart as Option.LineChart).Field_Item].ToString());
+                            foreach (DataRow dr in line.DataSource.Rows) X.Add(dr[line.Field_Item].ToString());
                         }
                     }
-                    else if (chart is Option.BarChart)
+                    else if (chart is Option.BarChart bar)
                     {
-                        if ((chart as Option.BarChart).DataSource != null
-                            && !string.IsNullOrEmpty((chart as Option.BarChart).Field_Item)
-                            && (chart as Option.BarChart).DataSource.Columns.Contains((chart as Option.BarChart).Field_Item))
+                        if (bar.DataSource != null
+                            && !string.IsNullOrEmpty(bar.Field_Item)
+                            && bar.DataSource.Columns.Contains(bar.Field_Item))
                         {
-                            foreach (DataRow dr in (chart as Option.BarChart).DataSource.Rows) X.Add(dr[(chart as Option.BarChart).Field_Item].ToString());
+                            foreach (DataRow dr in bar.DataSource.Rows) X.Add(dr[bar.Field_Item].ToString());
                         }
                     }
                 }
